@@ -717,15 +717,15 @@ public class SceneManager : MonoBehaviour
                         numberList.RemoveAt(i - 1);
                         numberList.RemoveAt(i - 1);
                         numberList.RemoveAt(i - 1);
-
+                        break;
                     }
                 }
             }
             // when we have  + and - in numberList
             while (numberList.Contains("+") || numberList.Contains("-"))
             {
-                // After the removal, the loop continues from the same i, which now points past the
-                // new value. The outer while repeats until no + or - is left.
+                // After each removal the scan starts again from the left, so the leftmost operator
+                // is applied first. The outer while repeats until no + or - is left.
                 for (int i = 0; i < numberList.Count; i++)
                 {
                     if (numberList[i].Equals("+") | numberList[i].Equals("-"))
@@ -754,6 +754,7 @@ public class SceneManager : MonoBehaviour
                         numberList.RemoveAt(i - 1);
                         numberList.RemoveAt(i - 1);
                         numberList.RemoveAt(i - 1);
+                        break;
                     }
 
 
