@@ -132,14 +132,16 @@ public class Scene
             if (words.Length > 1 && SceneManager.shapesAndops.Count > blocks)
             {
                 GameObject block = SceneManager.shapesAndops[SceneManager.shapesAndops.Count - 1];
-                if (block.GetComponent<BasicShape>() != null)
+                BasicShape shape = block.GetComponent<BasicShape>();
+                BasicShapeNumber number = block.GetComponent<BasicShapeNumber>();
+                if (shape != null)
                 {
-                    block.GetComponent<BasicShape>().number1.text = words[1];
-                    block.GetComponent<BasicShape>().number2.text = words.Length > 2 ? words[2] : "";
+                    shape.number1.text = words[1];
+                    shape.number2.text = words.Length > 2 ? words[2] : "";
                 }
-                else if (block.GetComponent<BasicShapeNumber>() != null)
+                else if (number != null)
                 {
-                    block.GetComponent<BasicShapeNumber>().number1.text = words[1];
+                    number.number1.text = words[1];
                 }
             }
         }
