@@ -11,15 +11,15 @@ public class BasicShape : MonoBehaviour
     public InputField number1;
     public InputField number2;
     /// <summary>
-    /// Blank fields are written back as "0", so the user sees the zero that was used. Text that is
-    /// not a number makes float.Parse throw.
+    /// A field that is blank or holds no number yet, such as only a sign or a decimal point, is
+    /// written back as "0", so the user sees the zero that was used.
     /// </summary>
     public float getResult()
     {
-        if (number1.text.Equals("")){
+        if (!float.TryParse(number1.text, out _)){
             number1.text = "0";
         }
-        if (number2.text.Equals("")){
+        if (!float.TryParse(number2.text, out _)){
             number2.text = "0";
         }
         // Any operation name other than the three checked here falls through to subtraction.

@@ -11,8 +11,9 @@ public class BasicShapeNumber : MonoBehaviour
     public InputField number1;
     public float getResult()
     {
-        // A blank field counts as 0 but, unlike BasicShape, is left blank on screen.
-        if (!number1.text.Equals("")){
+        // A field that is blank or holds no number yet counts as 0 but, unlike BasicShape, is left
+        // as it is on screen.
+        if (float.TryParse(number1.text, out _)){
 
             result = float.Parse(number1.text);
 

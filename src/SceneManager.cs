@@ -359,12 +359,22 @@ public class SceneManager : MonoBehaviour
                 numButton.interactable = false;
                  return;
             }
+            // The operand of a nested shape that still waits for its second one frees its slot: the
+            // slot stays hidden in the parent for the next operand, and the number button is
+            // offered again as it was when the nested shape was created.
+            if (NestedHandler.isNested){
+                GameObject lastobj = shapesAndops[shapesAndops.Count - 1];
+                lastobj.SetActive(false); shapesAndops.Remove(lastobj);
+                count--;
+                numButton.interactable = true;
+                return;
+            }
             GameObject lastObj = shapesAndops[shapesAndops.Count-1];
                 Destroy(lastObj); shapesAndops.Remove(lastObj);
                 smallshape = !smallshape;
                 // Operation blocks moved creationPosX forward by 140 when they were added, so
                 // removing one moves it back by the same amount.
-                if (!lastObj.tag.Equals("basicShape")){
+                if (!lastObj.tag.Contains("basicShape")){
                     creationPosX-=140;
                 } 
         }
@@ -616,8 +626,9 @@ public class SceneManager : MonoBehaviour
         error.enabled = true;
         error.text = "";
         if (shapesAndops.Count > 0){
-            // make sure that the computation ends with basic shape
-            if (!(shapesAndops[shapesAndops.Count-1].tag.Equals("basicShape")|shapesAndops[shapesAndops.Count-1].tag.Equals("basicShapeNumber")))
+            // make sure that the computation ends with basic shape, and no nested shape still waits
+            // for an operand
+            if (!(shapesAndops[shapesAndops.Count-1].tag.Equals("basicShape")|shapesAndops[shapesAndops.Count-1].tag.Equals("basicShapeNumber")) | NestedHandler.isNested)
             {
                 error.text = "You must end the program with a basic shape";
                 return;

@@ -43,6 +43,10 @@ public class JobTests
 
         scene.Play("onBasicTriangleBtn 1 1");
         Assert.Equal("basicShape 69, camera 313 | Please choose an operation first | Result= 7", scene.Screen());
+
+        Play(scene, "reset", "onBasicCircleBtn - 4", "evalTotal");
+        Assert.Equal("Result= 4", scene.resultText.text);
+        Assert.Equal("0", SceneManager.shapesAndops[0].GetComponent<BasicShape>().number1.text);
     }
 
     [Fact]
@@ -85,6 +89,9 @@ public class JobTests
         Play(scene, "onCircleOpBtn", "nestedCirHandler", "nestedRecHandler");
         Assert.Equal("Please choose basic shape of the nested shape first", scene.errorText.text);
         Assert.Equal("addNested", SceneManager.shapesAndops[SceneManager.shapesAndops.Count - 1].tag);
+
+        Play(scene, "reset", "nestedCirHandler", "onBasicCircleBtn 6 3", "numberBtnHandler .", "evalTotal");
+        Assert.Equal("Result= 9", scene.resultText.text);
     }
 
     [Fact]
@@ -101,6 +108,12 @@ public class JobTests
         Assert.False(scene.numberButton.interactable);
         Play(scene, "onBasicCircleBtn 2 2", "evalTotal");
         Assert.Equal("basicShape 69, multOp 139, basicShape 209, camera 313 | Result= 8", scene.Screen());
+
+        Play(scene, "onCircleOpBtn", "nestedRecHandler", "numberBtnHandler 3", "delete");
+        Assert.True(scene.numberButton.interactable);
+        Play(scene, "onBasicTriangleBtn 5 1", "onBasicRhombusBtn 8 2", "onCircleOpBtn", "onBasicCircleBtn 1 1", "evalTotal");
+        Assert.Equal("basicShape 69, multOp 139, basicShape 209, addOp 279, multNested 349, basicShape 314, "
+            + "basicShape 384, addOp 419, basicShape 489, camera 313 | Result= 26", scene.Screen());
     }
 
     [Fact]
@@ -154,6 +167,10 @@ public class JobTests
 
         Play(scene, "onRhombusOpBtn", "evalTotal");
         Assert.Equal("You must end the program with a basic shape", scene.errorText.text);
+
+        Play(scene, "nestedCirHandler", "onBasicCircleBtn 1 1", "evalTotal");
+        Assert.Equal("You must end the program with a basic shape", scene.errorText.text);
+        Assert.Equal("Result= 40", scene.resultText.text);
     }
 
     [Fact]
