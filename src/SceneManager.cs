@@ -395,9 +395,9 @@ public class SceneManager : MonoBehaviour
                 // The operation sits halfway to the next slot, at +70, and slightly lower, at 173.
                 // The next operand lands at +140. For example, after the first operand at 69, the
                 // operation goes at 139 and the next operand at 209.
-                GameObject delete = Instantiate(circleOp, new Vector3(creationPosX + 70, 173, 0), Quaternion.identity);
+                GameObject op = Instantiate(circleOp, new Vector3(creationPosX + 70, 173, 0), Quaternion.identity);
                 creationPosX += 140;
-                shapesAndops.Add(delete);
+                shapesAndops.Add(op);
                 smallshape = false;
             }
         }
@@ -414,9 +414,9 @@ public class SceneManager : MonoBehaviour
         {
             if (!NestedHandler.isNested)
             {
-                GameObject delete = Instantiate(rectangleOp, new Vector3(creationPosX + 70, 173, 0), Quaternion.identity);
+                GameObject op = Instantiate(rectangleOp, new Vector3(creationPosX + 70, 173, 0), Quaternion.identity);
                 creationPosX += 140;
-                shapesAndops.Add(delete);
+                shapesAndops.Add(op);
                 smallshape = false;
             }
         }
@@ -433,9 +433,9 @@ public class SceneManager : MonoBehaviour
         {
             if (!NestedHandler.isNested)
             {
-                GameObject delete = Instantiate(rhombusOp, new Vector3(creationPosX + 70, 173, 0), Quaternion.identity);
+                GameObject op = Instantiate(rhombusOp, new Vector3(creationPosX + 70, 173, 0), Quaternion.identity);
                 creationPosX += 140;
-                shapesAndops.Add(delete);
+                shapesAndops.Add(op);
                 smallshape = false;
             }
         }
@@ -452,9 +452,9 @@ public class SceneManager : MonoBehaviour
         {
             if (!NestedHandler.isNested)
             {
-                GameObject delete = Instantiate(triangleOp, new Vector3(creationPosX + 70, 173, 0), Quaternion.identity);
+                GameObject op = Instantiate(triangleOp, new Vector3(creationPosX + 70, 173, 0), Quaternion.identity);
                 creationPosX += 140;
-                shapesAndops.Add(delete);
+                shapesAndops.Add(op);
                 smallshape = false;
             }
         }
